@@ -33,6 +33,7 @@ namespace EZCalibrate
 
         public CTankTypeItem(string FileName)
         {
+            _fileName = FileName;
             LoadCSVFile(FileName);
         }
 
